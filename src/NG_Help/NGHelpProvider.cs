@@ -423,7 +423,7 @@ namespace NGHelp
             try
             {
                 Help.ShowHelp(null, helpNamespace,
-                    HelpScreens[CurrentHelpScreenState.ToString()].ToString() + ".htm");
+                    HelpScreens[CurrentHelpScreenState.ToString()] + ".htm");
             }
             catch (Exception)
             {
@@ -440,7 +440,7 @@ namespace NGHelp
             try
             {
             Help.ShowHelp(null, helpNamespace,
-                HelpScreens[helpScrState.ToString()].ToString() + ".htm");
+                HelpScreens[helpScrState.ToString()] + ".htm");
             }
             catch (Exception)
             {
@@ -609,7 +609,7 @@ namespace NGHelp
             try
             {
                 Help.ShowHelp(null, helpNamespace,
-                    HelpScreens[CurrentHelpScreenState.ToString()].ToString() + ".htm");
+                    HelpScreens[CurrentHelpScreenState.ToString()] + ".htm");
             
             }
             catch (Exception)
@@ -623,7 +623,7 @@ namespace NGHelp
             try
             {
                 Help.ShowHelp(null, helpNamespace,
-                    HelpScreens[HelpScreenState.DataView.ToString()].ToString() + ".htm");
+                    HelpScreens[HelpScreenState.DataView.ToString()] + ".htm");
 
             }
             catch (Exception)
@@ -691,7 +691,7 @@ namespace NGHelp
 
                 if (helpPageID == null || helpPageID == "")
                 {
-                    String screenToShow = HelpScreens[TabScreenStates[currentTab].ToString()].ToString() + ".htm";
+                    String screenToShow = HelpScreens[TabScreenStates[currentTab].ToString()] + ".htm";
                     Help.ShowHelp(null, helpNamespace, screenToShow);
                 }
                 else if (helpGroup == HelpGroup.Symbologies)
