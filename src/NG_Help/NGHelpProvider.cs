@@ -91,7 +91,7 @@ namespace NGHelp
         private const string DEFAULT_HELP_TOPIC = "HLP10000";
         private const string ERROR_HELP_FILE_NOT_FOUND = "Help File not found";
         private const int DATA_VIEW_TAB_INDEX = 1;
-        private static Form form1 = new Form();
+        private static Form helpParentForm = new Form();
 
         /// <summary>
         /// The following table maps HelpTopic Ids to HTML file names
@@ -396,17 +396,17 @@ namespace NGHelp
                 //is empty. For empty HelpPageID will indicate to display the main page. 
                 string helpPageID = "";
                 string helpTopic = "";
-                HelpGroup curHelpState = HelpGroup.Window;
+                HelpGroup helpGroup = HelpGroup.Window;
                 string controlName = "";
                 DependencyObject s = sender as DependencyObject;
 
                 helpPageID = GetHelpPageID(s);
                 helpTopic = GetHelpTopic(s);
-                curHelpState = GetHelpGroup(s);
+                helpGroup = GetHelpGroup(s);
                 string helpText = GetHelpText(s);
                 controlName = GetSourceControlName(s);
 
-                ShowHelpTopic(helpPageID, "", helpText, curHelpState);
+                ShowHelpTopic(helpPageID, "", helpText, helpGroup);
                
             }
             catch (Exception)
@@ -639,7 +639,7 @@ namespace NGHelp
         {
             try
             {
-                Help.ShowHelp(form1, helpNamespace);
+                Help.ShowHelp(helpParentForm, helpNamespace);
 
             }
             catch (Exception)
